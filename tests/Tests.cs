@@ -1,0 +1,44 @@
+using System;
+using System.IO;
+using QuickChatMaker;
+using Xunit;
+
+public class Tests
+{
+    static oggStuff Load()
+    {
+        string game = Path.GetTempPath() + Guid.NewGuid();
+        foreach (string file in new[] { "A/GG.ogg", "A/notes.txt", "B/HI.ogg" })
+        {
+            string speech = game + "/Content/System/Localisation/Speech/" + file;
+            Directory.CreateDirectory(Path.GetDirectoryName(speech));
+            File.WriteAllText(speech, "");
+        }
+        oggStuff ogg = new oggStuff();
+        ogg.loadStuff(game + "/Content/System\\Game.ini");
+        return ogg;
+    }
+
+    [Fact]
+    public void LoadListsEachVoiceWithItsClips()
+    {
+        oggStuff ogg = Load();
+        Assert.Equal(new[] { "GG" }, ogg.voices.Find(v => v.name == "A").sounds);
+        Assert.Equal(new[] { "HI" }, ogg.voices.Find(v => v.name == "B").sounds);
+    }
+
+    [Fact]
+    public void PlayLoopsThenPlaysOnceAndStops()
+    {
+        oggStuff ogg = Load();
+        StringWriter output = new StringWriter();
+        Console.SetOut(output);
+        ogg.CurVoice = "A";
+        ogg.play("GG");
+        ogg.repeat = false;
+        ogg.play("GG");
+        ogg.stop();
+        string clip = ogg.path + "A\\GG.ogg";
+        Assert.Equal($"Playing {clip} (looped)\nStopped\nPlaying {clip}\nStopped\n", output.ToString());
+    }
+}
