@@ -60,9 +60,8 @@ namespace QuickChatMaker
                 temp.sounds = new List<string>();
                 foreach (FileInfo logs in dir.GetFiles("*.ogg*"))
                 {
-                    // Cuts the name at the first dot, so a name containing several dots keeps only
-                    // its first segment.
-                    temp.sounds.Add(logs.Name.Remove(logs.Name.IndexOf('.')));
+                    // Cuts the name at the last dot, keeping the name less its extension.
+                    temp.sounds.Add(logs.Name.Remove(logs.Name.LastIndexOf('.')));
                 }
                 voices.Add(temp);
             }

@@ -8,7 +8,7 @@ public class Tests
     static oggStuff Load()
     {
         string game = Path.GetTempPath() + Guid.NewGuid();
-        foreach (string file in new[] { "A/GG.ogg", "A/notes.txt", "B/HI.ogg" })
+        foreach (string file in new[] { "A/GG.WP.ogg", "A/notes.txt", "B/HI.ogg" })
         {
             string speech = game + "/Content/System/Localisation/Speech/" + file;
             Directory.CreateDirectory(Path.GetDirectoryName(speech));
@@ -23,7 +23,7 @@ public class Tests
     public void LoadListsEachVoiceWithItsClips()
     {
         oggStuff ogg = Load();
-        Assert.Equal(new[] { "GG" }, ogg.voices.Find(v => v.name == "A").sounds);
+        Assert.Equal(new[] { "GG.WP" }, ogg.voices.Find(v => v.name == "A").sounds);
         Assert.Equal(new[] { "HI" }, ogg.voices.Find(v => v.name == "B").sounds);
     }
 
@@ -34,11 +34,11 @@ public class Tests
         StringWriter output = new StringWriter();
         Console.SetOut(output);
         ogg.CurVoice = "A";
-        ogg.play("GG");
+        ogg.play("GG.WP");
         ogg.repeat = false;
-        ogg.play("GG");
+        ogg.play("GG.WP");
         ogg.stop();
-        string clip = ogg.path + "A\\GG.ogg";
+        string clip = ogg.path + "A\\GG.WP.ogg";
         Assert.Equal($"Playing {clip} (looped)\nStopped\nPlaying {clip}\nStopped\n", output.ToString());
     }
 }
