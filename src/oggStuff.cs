@@ -44,7 +44,7 @@ namespace QuickChatMaker
 
         public void stop()
         {
-            sound.Stop();
+            sound?.Stop();
         }
 
         public void loadStuff(string filepath)

@@ -33,6 +33,7 @@ public class Tests
         oggStuff ogg = Load();
         StringWriter output = new StringWriter();
         Console.SetOut(output);
+        ogg.stop();
         ogg.CurVoice = "A";
         ogg.play("GG.WP");
         ogg.repeat = false;
