@@ -58,10 +58,10 @@ namespace QuickChatMaker
                 voice temp = new voice();
                 temp.name = dir.Name;
                 temp.sounds = new List<string>();
-                foreach (FileInfo logs in dir.GetFiles("*.ogg*"))
+                foreach (FileInfo file in dir.GetFiles("*.ogg*"))
                 {
                     // Cuts the name at the last dot, keeping the name less its extension.
-                    temp.sounds.Add(logs.Name.Remove(logs.Name.LastIndexOf('.')));
+                    temp.sounds.Add(file.Name.Remove(file.Name.LastIndexOf('.')));
                 }
                 voices.Add(temp);
             }
